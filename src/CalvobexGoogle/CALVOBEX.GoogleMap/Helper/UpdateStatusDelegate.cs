@@ -1,0 +1,6 @@
+using System.Drawing;
+
+namespace JaldaVio
+{
+    internal delegate void UpdateStatusDelegate(string status, Color color);
+}

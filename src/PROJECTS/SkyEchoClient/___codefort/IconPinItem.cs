@@ -1,0 +1,30 @@
+using JaldaVio.DisplaySettings;
+using JaldaVio.Features.Markers;
+
+namespace ___codefort
+{
+    internal class IconPinItem : MarkerDisplayProfile
+    {
+        internal IconPinItem(IconPin iconPin, DisplayModeOption displayMode,
+            IconPinDisplaySettings displaySettings, IconPinDisplaySettings highlightDisplaySettings)
+            : base(iconPin, displayMode, displaySettings, highlightDisplaySettings)
+        {
+            IconPin = iconPin;
+        }
+
+        internal IconPin IconPin { get; private set; }
+
+        public override bool Equals(object obj)
+        {
+            var zoomLevelIcon = obj as IconPinItem;
+            if (zoomLevelIcon == null) return false;
+            return base.Equals(obj) && IconPin.Equals(zoomLevelIcon.IconPin);
+        }
+
+        public override int GetHashCode()
+        {
+            int hashCode = base.GetHashCode();
+            return hashCode ^ IconPin.GetHashCode();
+        }
+    }
+}
