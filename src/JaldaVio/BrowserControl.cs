@@ -7,7 +7,6 @@ using ___codefort;
 using JaldaVio.Styles;
 using JaldaVio.Features;
 using JaldaVio.DirectionsService.Results;
-using JaldaVio.MatrixDistanceService;
 
 namespace JaldaVio
 {
@@ -19,7 +18,7 @@ namespace JaldaVio
 
     #region Enums
 
-    public enum MapTypeIdOptions
+    public enum MapTypeIdOption
     {
         Roadmap,
         Satellite,

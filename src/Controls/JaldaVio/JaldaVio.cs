@@ -9,10 +9,7 @@ using System.ComponentModel;
 using NETWORKLIST;
 
 using JaldaVio.GeoData;
-using JaldaVio.KMLSchema;
 using JaldaVio.MapEvents;
-using JaldaVio.MapShapes;
-using JaldaVio.MapIcons;
 using JaldaVio.FeatureLayers.Collections;
 
 namespace JaldaVio

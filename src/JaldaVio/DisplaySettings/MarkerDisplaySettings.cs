@@ -2,7 +2,7 @@ namespace JaldaVio.DisplaySettings
 {
     #region
 
-    using JaldaVio.Features.Markers;
+    using global::JaldaVio.Features.Markers;
     using System;
     using System.Linq;
 

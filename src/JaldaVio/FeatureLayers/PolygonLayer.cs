@@ -2,9 +2,9 @@ namespace JaldaVio.FeatureLayers
 {
     #region
 
-    using JaldaVio.DisplaySettings;
-    using JaldaVio.Features;
-    using JaldaVio.Features.Collections;
+    using global::JaldaVio.DisplaySettings;
+    using global::JaldaVio.Features;
+    using global::JaldaVio.Features.Collections;
     using System.Drawing;
 
     #endregion

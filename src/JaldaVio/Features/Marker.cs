@@ -8,7 +8,7 @@ namespace JaldaVio.Features
     {
         #region Private Members
 
-        FeatureOptions _featureType;
+        FeatureTypeOption _featureType;
         MarkerTypeOptions _markerType;
         Double _lat;
         Double _lng;
@@ -22,7 +22,7 @@ namespace JaldaVio.Features
         /// <summary>
         /// Gets a value that determines the feature type.
         /// </summary>
-        public FeatureOptions FeatureType
+        public FeatureTypeOption FeatureType
         {
             get { return _featureType; }
             private set { _featureType = value; }
@@ -82,7 +82,7 @@ namespace JaldaVio.Features
         /// </summary>
         public Marker(MarkerTypeOptions markerType, Double lat, Double lng, String text, String description)
         {
-            this.FeatureType = FeatureOptions.Marker;
+            this.FeatureType = FeatureTypeOption.Marker;
             this.MarkerType = markerType;
             this.Lat = lat;
             this.Lng = lng;

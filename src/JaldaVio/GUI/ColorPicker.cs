@@ -60,6 +60,12 @@ namespace JaldaVio.GUI
     }
     #endregion //Event Responders
 
+    private void UpdateColorDisplay()
+    {
+      alphaTrackBar.Value = selectedColor.A;
+      colorPreviewLabel.BackColor = selectedColor;
+    }
+
     protected override void Dispose(bool disposing)
     {
       if (disposing && (components != null)) components.Dispose();

@@ -1,6 +1,6 @@
 namespace JaldaVio.Features
 {
-    public enum FeatureOptions
+    public enum FeatureTypeOption
     {
         Marker,
 
@@ -25,7 +25,7 @@ namespace JaldaVio.Features
 
 namespace JaldaVio.Styles
 {
-    public enum ArrowOptions
+    public enum ArrowStyleOption
     {
         BackwardClosedArrow,
 
@@ -38,7 +38,7 @@ namespace JaldaVio.Styles
         ForwardOpenArrow
     }
 
-    public enum DashOptions
+    public enum DashStyleOption
     {
         Solid,
 

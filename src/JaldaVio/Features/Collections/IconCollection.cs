@@ -2,8 +2,8 @@ namespace JaldaVio.Features.Collections
 {
     #region
 
-    using JaldaVio.DisplaySettings;
-    using JaldaVio.FeatureLayers;
+    using global::JaldaVio.DisplaySettings;
+    using global::JaldaVio.FeatureLayers;
     using System.Collections.Generic;
 
     #endregion

@@ -17,7 +17,7 @@ namespace JaldaVio.DisplaySettings.GUI
         private Label label_BrushColor;
         private Label label_BrushOpacity;
         private TextBox numericTextBox_BrushOpacity;
-        private JaldaVio.GUI.ColorPicker colorPicker_BrushColor;
+        private global::JaldaVio.GUI.ColorPicker colorPicker_BrushColor;
         private Label label_BrushWidth;
         private TextBox numericTextBox_BrushWidth;
         private RadioButton radioButton_dashed;
@@ -143,6 +143,22 @@ namespace JaldaVio.DisplaySettings.GUI
                 listBox_DashStyle.Enabled = true;
                 listBox_ArrowStyle.Enabled = false;
             }
+        }
+
+        void UpdateUI()
+        {
+            colorPicker_BrushColor.Color = _displaySettings.StrokeColor;
+            numericTextBox_BrushOpacity.Text = _displaySettings.StrokeOpacity.ToString();
+            numericTextBox_BrushWidth.Text = _displaySettings.StrokeWeight.ToString();
+
+            LineDashStyle lineDashStyle = _displaySettings.Style as LineDashStyle;
+            LineArrowStyle lineArrowStyle = _displaySettings.Style as LineArrowStyle;
+            radioButton_dashed.Checked = lineDashStyle != null;
+            radioButton_arrow.Checked = lineDashStyle == null;
+            if (lineDashStyle != null)
+                listBox_DashStyle.SelectedIndex = (int)lineDashStyle.Option;
+            if (lineArrowStyle != null)
+                listBox_ArrowStyle.SelectedIndex = (int)lineArrowStyle.Option;
         }
 
         protected override void Dispose(bool disposing)
