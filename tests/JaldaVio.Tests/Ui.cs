@@ -1,5 +1,10 @@
 using System;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace JaldaVio.Tests
 {
@@ -16,6 +21,14 @@ namespace JaldaVio.Tests
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
-        public static void Click(object owner, string button) => Field<System.Windows.Forms.Button>(owner, button).PerformClick();
+        public static void Click(object owner, string button) => Field<Button>(owner, button).PerformClick();
+
+        /// <summary>Lets the form's thread handle its messages until the condition holds, for ten seconds at most.</summary>
+        public static bool Pump(Func<bool> condition)
+        {
+            for (var end = DateTime.Now.AddSeconds(10); !condition() && DateTime.Now < end; Thread.Sleep(10))
+                Application.DoEvents();
+            return condition();
+        }
     }
 }

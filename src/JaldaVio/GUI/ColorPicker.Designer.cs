@@ -1,3 +1,8 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace JaldaVio.GUI
 {
   partial class ColorPicker
@@ -5,57 +10,37 @@ namespace JaldaVio.GUI
     #region Component Designer generated code
     private void InitializeComponent()
     {
-      this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
-      this.colorPreviewLabel = new System.Windows.Forms.Label();
-      this.chooseColorButton = new System.Windows.Forms.Button();
-      this.alphaTrackBar = new System.Windows.Forms.TrackBar();
+      this.tableLayoutPanel = new TableLayoutPanel();
+      this.colorPreviewLabel = new Label();
+      this.chooseColorButton = new Button();
+      this.alphaTrackBar = new TrackBar();
       this.tableLayoutPanel.SuspendLayout();
-      ((System.ComponentModel.ISupportInitialize)(this.alphaTrackBar)).BeginInit();
+      ((ISupportInitialize)(this.alphaTrackBar)).BeginInit();
       this.SuspendLayout();
-      //
-      // tableLayoutPanel
-      //
       this.tableLayoutPanel.ColumnCount = 3;
-      this.tableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
-      this.tableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
-      this.tableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+      this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 40F));
+      this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30F));
+      this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
       this.tableLayoutPanel.Controls.Add(this.colorPreviewLabel, 0, 0);
       this.tableLayoutPanel.Controls.Add(this.chooseColorButton, 1, 0);
       this.tableLayoutPanel.Controls.Add(this.alphaTrackBar, 2, 0);
-      this.tableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-      this.tableLayoutPanel.Name = "tableLayoutPanel";
+      this.tableLayoutPanel.Dock = DockStyle.Fill;
       this.tableLayoutPanel.RowCount = 1;
-      this.tableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-      //
-      // colorPreviewLabel
-      //
-      this.colorPreviewLabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-      this.colorPreviewLabel.Dock = System.Windows.Forms.DockStyle.Fill;
-      this.colorPreviewLabel.Name = "colorPreviewLabel";
-      //
-      // chooseColorButton
-      //
-      this.chooseColorButton.Dock = System.Windows.Forms.DockStyle.Fill;
-      this.chooseColorButton.Name = "chooseColorButton";
+      this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+      this.colorPreviewLabel.BorderStyle = BorderStyle.FixedSingle;
+      this.colorPreviewLabel.Dock = DockStyle.Fill;
+      this.chooseColorButton.Dock = DockStyle.Fill;
       this.chooseColorButton.Text = "...";
-      this.chooseColorButton.Click += new System.EventHandler(this.chooseColorButton_Click);
-      //
-      // alphaTrackBar
-      //
-      this.alphaTrackBar.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.chooseColorButton.Click += new EventHandler(this.chooseColorButton_Click);
+      this.alphaTrackBar.Dock = DockStyle.Fill;
       this.alphaTrackBar.Maximum = 255;
-      this.alphaTrackBar.Name = "alphaTrackBar";
       this.alphaTrackBar.TickFrequency = 32;
       this.alphaTrackBar.Value = 255;
-      this.alphaTrackBar.ValueChanged += new System.EventHandler(this.alphaTrackBar_ValueChanged);
-      //
-      // ColorPicker
-      //
+      this.alphaTrackBar.ValueChanged += new EventHandler(this.alphaTrackBar_ValueChanged);
       this.Controls.Add(this.tableLayoutPanel);
-      this.Name = "ColorPicker";
-      this.Size = new System.Drawing.Size(200, 45);
+      this.Size = new Size(200, 45);
       this.tableLayoutPanel.ResumeLayout(false);
-      ((System.ComponentModel.ISupportInitialize)(this.alphaTrackBar)).EndInit();
+      ((ISupportInitialize)(this.alphaTrackBar)).EndInit();
       this.ResumeLayout(false);
     }
     #endregion

@@ -37,5 +37,13 @@ namespace JaldaVio.Styles
         {
             return Option.GetHashCode();
         }
+
+        /// <summary>
+        /// Gets the name of the option, as the map page takes it.
+        /// </summary>
+        public override string ToString()
+        {
+            return Option.ToString();
+        }
     }
 }

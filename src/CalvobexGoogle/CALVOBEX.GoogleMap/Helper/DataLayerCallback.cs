@@ -1,0 +1,4 @@
+namespace JaldaVio
+{
+    internal delegate void DataLayerCallback();
+}

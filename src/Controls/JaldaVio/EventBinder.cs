@@ -1,0 +1,34 @@
+using System;
+using System.Windows.Forms;
+
+namespace JaldaVio
+{
+    /// <summary>
+    /// Binds a map control to the answers of the licence check.
+    /// </summary>
+    internal class EventBinder
+    {
+        /// <summary>
+        /// Called when the licence check has an answer.
+        /// </summary>
+        internal DataLayerCallback DocumentCompleted { get; set; }
+
+        internal void AddHandlers()
+        {
+            MapPageSource.LicenseChecked += OnLicenseChecked;
+        }
+
+        internal void RemoveHandlers()
+        {
+            MapPageSource.LicenseChecked -= OnLicenseChecked;
+        }
+
+        // The answer is delivered with Invoke, which needs the control's handle.
+        private void OnLicenseChecked(object sender, EventArgs e)
+        {
+            var control = DocumentCompleted.Target as Control;
+            if (control != null && control.IsHandleCreated)
+                DocumentCompleted();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace JaldaVio
+{
+    /// <summary>
+    /// Google's geometry library on the map page.
+    /// </summary>
+    public class MapGeometryService
+    {
+        internal MapGeometryService(GeometryControl geometryControl)
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace JaldaVio
+{
+    /// <summary>
+    /// Geographical computations on the map.
+    /// </summary>
+    public class MapMathService
+    {
+        internal MapMathService(MapControl mapControl)
+        {
+        }
+    }
+}
