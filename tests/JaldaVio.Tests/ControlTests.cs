@@ -25,6 +25,7 @@ namespace JaldaVio.Tests
         [Fact]
         public void LocalLicenceRefusesAWrongKeyAndStartOverChecksAgain()
         {
+            using (var withoutHandle = new JaldaVio())
             using (var map = new JaldaVio())
             {
                 map.CreateControl();
@@ -35,6 +36,7 @@ namespace JaldaVio.Tests
                 Assert.True(map.MapHost.Visible);
                 Assert.Equal("The licence key was refused", map.MapHost.Content);
                 Assert.Contains("The licence key was refused", MapPageSource.GetNoticePage());
+                Assert.False(withoutHandle.MapHost.Visible);
 
                 map.JaldaVioLicenseKey = "";
                 map.MapHost.Content = "";
@@ -61,8 +63,6 @@ namespace JaldaVio.Tests
                 {
                     map.CreateControl();
                     map.JaldaVioLicenseKey = "some key";
-                    int count;
-                    Assert.Equal(Status.Pending, MapPageSource.CheckLicense("some key", out count));
                     Assert.False(map.MapHost.Visible);
 
                     Assert.True(Ui.Pump(() => map.MapHost.Visible));

@@ -87,6 +87,14 @@ namespace JaldaVio.Tests
         }
 
         [Fact]
+        public void MarkersCompareTheirTextsWithoutCase()
+        {
+            var marker = new Features.Marker(Features.MarkerTypeOptions.Text, 1, 2, "Fort", "Old fort");
+            Assert.Equal(marker, new Features.Marker(Features.MarkerTypeOptions.Text, 1, 2, "FORT", "old FORT"));
+            Assert.NotEqual(marker, new Features.Marker(Features.MarkerTypeOptions.Text, 1, 2, "Fort", "New fort"));
+        }
+
+        [Fact]
         public void NoInternetExceptionSaysSo()
         {
             Assert.Equal("Internet is not available", new Exceptions.NoInternetException().Message);

@@ -72,7 +72,6 @@ namespace JaldaVio.FeatureLayers.GUI
       this.doubleClickableCheckBox.Dock = DockStyle.Fill;
       this.visibleLabel.Text = "Visible";
       this.visibleCheckBox.Dock = DockStyle.Fill;
-      this.applyButton.Dock = DockStyle.Fill;
       this.applyButton.Text = "Apply";
       this.applyButton.Click += new EventHandler(this.applyButton_Click);
       this.statusLabel.Dock = DockStyle.Fill;
