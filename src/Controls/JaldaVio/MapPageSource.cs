@@ -105,11 +105,14 @@ namespace JaldaVio
             try
             {
                 // The server answers "done <available request count>" for a licensed key.
-                string[] answer = new WebClient().DownloadString(address).Split(' ');
-                if (answer[0] == "done")
+                using (var client = new WebClient())
                 {
-                    status = Status.Done;
-                    requestCount = int.Parse(answer[1]);
+                    string[] answer = client.DownloadString(address).Split(' ');
+                    if (answer[0] == "done")
+                    {
+                        status = Status.Done;
+                        requestCount = int.Parse(answer[1]);
+                    }
                 }
                 content = status == Status.Done ? "Licensed: " + requestCount + " requests left" : "The licence server refused the licence key";
             }
