@@ -25,14 +25,20 @@ namespace JaldaVio.Tests
         [Fact]
         public void LocalLicenceRefusesAWrongKeyAndStartOverChecksAgain()
         {
+            // A key that decodes to 200 bytes, but no signature of them
+            string key = string.Concat(Enumerable.Range(0, 200).Select(i => ___codefort.StringTable.DecodedStrings[i]));
             using (var withoutHandle = new JaldaVio())
+            using (var other = new MapPageStandIn())
             using (var map = new JaldaVio())
             {
+                other.CreateControl();
+                other.JaldaVioLicenseKey = key;
+                other.LoadPage();
+                other.FeatureLayerCollection.AddMarkerLayer("m");
                 map.CreateControl();
                 Assert.False(map.MapHost.Visible);
 
-                // A key that decodes to 200 bytes, but no signature of them
-                map.JaldaVioLicenseKey = string.Concat(Enumerable.Range(0, 200).Select(i => ___codefort.StringTable.DecodedStrings[i]));
+                map.JaldaVioLicenseKey = key;
                 Assert.True(map.MapHost.Visible);
                 Assert.Equal("The licence key was refused", map.MapHost.Content);
                 Assert.Contains("The licence key was refused", MapPageSource.GetNoticePage());
@@ -42,6 +48,9 @@ namespace JaldaVio.Tests
                 map.MapHost.Content = "";
                 Ui.Click(map, "btnStartOver");
                 Assert.Equal("The licence key was refused", map.MapHost.Content);
+                // The other control's check is its own: its page and layers stay
+                Assert.True(other.IsMapInitialized);
+                Assert.NotNull(other.FeatureLayerCollection["m"]);
             }
         }
 

@@ -84,6 +84,8 @@ namespace JaldaVio.Tests
             heatmap.CopyFrom(other);
             Assert.Equal(other, heatmap);
             Assert.Equal("rgba(0, 255, 255, 0)", heatmap.Gradient[0].ToString());
+            heatmap.CopyFrom(heatmap);
+            Assert.Single(heatmap.Gradient);
         }
 
         [Fact]

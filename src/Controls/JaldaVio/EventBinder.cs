@@ -23,11 +23,12 @@ namespace JaldaVio
             MapPageSource.LicenseChecked -= OnLicenseChecked;
         }
 
-        // The answer is delivered with Invoke, which needs the control's handle.
+        // The answer is delivered with Invoke, which needs the control's handle. It concerns the control
+        // that asked for the check, or every control with the key that the licence server answered for.
         private void OnLicenseChecked(object sender, EventArgs e)
         {
-            var control = DocumentCompleted.Target as Control;
-            if (control != null && control.IsHandleCreated)
+            var control = DocumentCompleted.Target as JaldaVio;
+            if (control != null && control.IsHandleCreated && (sender == control || Equals(sender, control.JaldaVioLicenseKey)))
                 DocumentCompleted();
         }
     }

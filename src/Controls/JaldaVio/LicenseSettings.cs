@@ -42,7 +42,7 @@ namespace JaldaVio
         internal void Reload()
         {
             if (map.IsHandleCreated)
-                MapPageSource.RequestCheck();
+                MapPageSource.RequestCheck(map);
         }
     }
 }

@@ -39,12 +39,13 @@ namespace JaldaVio
         private const int SignatureLength = 128;
 
         private static readonly object gate = new object();
-        // The licence server's answers by key: status and available request count.
-        private static readonly Dictionary<string, Tuple<Status, int>> serverAnswers = new Dictionary<string, Tuple<Status, int>>();
+        // The licence server's answers by key: status, available request count and outcome text.
+        private static readonly Dictionary<string, Tuple<Status, int, string>> serverAnswers = new Dictionary<string, Tuple<Status, int, string>>();
         private static string hostContent = "";
 
         /// <summary>
-        /// Raised when a licence check is asked for, and when the licence server has answered.
+        /// Raised when a map control asks for a licence check, with the control as sender,
+        /// and when the licence server has answered, with the key as sender.
         /// </summary>
         internal static event EventHandler LicenseChecked;
 
@@ -59,16 +60,20 @@ namespace JaldaVio
         }
 
         /// <summary>
-        /// Forgets the licence server's answers and raises <see cref="LicenseChecked"/>, so that the key is checked again.
+        /// Forgets the licence server's answer for the control's key unless it was an acceptance,
+        /// and raises <see cref="LicenseChecked"/> for the control, so that its key is checked again.
         /// </summary>
-        internal static void RequestCheck()
+        internal static void RequestCheck(JaldaVio map)
         {
             lock (gate)
             {
-                serverAnswers.Clear();
+                Tuple<Status, int, string> answer;
+                string licenseKey = map.JaldaVioLicenseKey;
+                if (licenseKey != null && serverAnswers.TryGetValue(licenseKey, out answer) && answer.Item1 != Status.Done)
+                    serverAnswers.Remove(licenseKey);
             }
 
-            OnLicenseChecked();
+            OnLicenseChecked(map);
         }
 
         /// <summary>
@@ -82,14 +87,15 @@ namespace JaldaVio
 
             lock (gate)
             {
-                Tuple<Status, int> answer;
+                Tuple<Status, int, string> answer;
                 if (serverAnswers.TryGetValue(licenseKey, out answer))
                 {
                     availableRequestCount = answer.Item2;
+                    hostContent = answer.Item3;
                     return answer.Item1;
                 }
 
-                serverAnswers[licenseKey] = Tuple.Create(Status.Pending, 0);
+                serverAnswers[licenseKey] = Tuple.Create(Status.Pending, 0, "");
             }
 
             string address = Environment.GetEnvironmentVariable(LicenseServerSetting).TrimEnd('/') + "/check?key=" + Uri.EscapeDataString(licenseKey);
@@ -125,11 +131,10 @@ namespace JaldaVio
             {
                 if (!serverAnswers.ContainsKey(licenseKey))
                     return;
-                serverAnswers[licenseKey] = Tuple.Create(status, requestCount);
-                hostContent = content;
+                serverAnswers[licenseKey] = Tuple.Create(status, requestCount, content);
             }
 
-            OnLicenseChecked();
+            OnLicenseChecked(licenseKey);
         }
 
         /// <summary>
@@ -191,11 +196,11 @@ namespace JaldaVio
             return hostContent;
         }
 
-        private static void OnLicenseChecked()
+        private static void OnLicenseChecked(object sender)
         {
             EventHandler handler = LicenseChecked;
             if (handler != null)
-                handler(null, EventArgs.Empty);
+                handler(sender, EventArgs.Empty);
         }
     }
 }

@@ -63,8 +63,9 @@ namespace JaldaVio.DisplaySettings
             if (rhs == null)
                 return;
 
+            var gradient = rhs.Gradient.ToArray();
             Gradient.Clear();
-            Gradient.AddRange(rhs.Gradient);
+            Gradient.AddRange(gradient);
             Opacity = rhs.Opacity;
             Radius = rhs.Radius;
         }
