@@ -13,6 +13,7 @@ using JaldaVio.Styles;
 using JaldaVio.Stubs;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using ___codefort;
 using Icon = JaldaVio.Features.Icon;
 
 namespace JaldaVio.Tests
@@ -53,7 +54,7 @@ namespace JaldaVio.Tests
             using (var map = new MapPageStandIn())
             {
                 map.LoadPage();
-                AddLayers(map);
+                var layers = AddLayers(map);
                 Assert.Equal(new[] { 4, 2, 2, 2, 1 }, new[] { "markers", "icons", "lines", "areas", "heat" }.Select(id => map.Features[id].Count));
                 Assert.Equal(new[] { "#ff0000", "#ffff00" }, map.Features["markers"][1]["DisplaySettings"].Select(s => (string)s["FillColor"]));
                 Assert.Equal("A", (string)map.Features["markers"][1]["Feature"]["Character"]);
@@ -63,6 +64,17 @@ namespace JaldaVio.Tests
                 Assert.Equal("#00008b", (string)map.Features["areas"][0]["DisplaySettings"][1]["StrokeColor"]);
                 Assert.Equal(2, map.Features["heat"][0]["Feature"]["Points"].Count());
                 Assert.Equal(0.6, (double)map.Features["heat"][0]["DisplaySettings"][0]["Opacity"]);
+
+                // A feature added again with equal settings gets an equal binding, found in a hash set.
+                var markers = ((MarkerLayer)layers[0]).Collection;
+                markers.Add(markers.Markers[0].Marker);
+                Assert.Contains(markers.Markers[4], new HashSet<MarkerDisplayProfile> { markers.Markers[0] });
+                var areas = ((PolygonLayer)layers[3]).Collection;
+                PolygonDisplaySettings settings = new PolygonDisplaySettings(), highlight = new PolygonDisplaySettings();
+                settings.CopyFrom(layers[3].DisplaySettings);
+                highlight.CopyFrom(layers[3].HighlightDisplaySettings);
+                areas.Add(areas.Polygons[0].Polygon, DisplayModeOption.Normal, settings, highlight);
+                Assert.Contains(areas.Polygons[2], new HashSet<PolygonDisplayBinding> { areas.Polygons[0] });
             }
         }
 

@@ -62,7 +62,7 @@ internal abstract partial class MarkerDisplayProfile
   /// </returns>
   public override Int32 GetHashCode()
   {
-    return DisplayMode.GetHashCode() ^ displaySettingsByMode.GetHashCode();
+    return DisplayMode.GetHashCode() ^ displaySettingsByMode.Aggregate(0, (hash, settings) => hash ^ (settings == null ? 0 : settings.GetHashCode()));
   }
   #endregion //Overrides
 }

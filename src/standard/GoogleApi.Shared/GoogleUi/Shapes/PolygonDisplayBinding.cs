@@ -44,7 +44,7 @@ namespace ___codefort
 
         public override int GetHashCode()
         {
-            return Polygon.GetHashCode() ^ DisplayMode.GetHashCode() ^ _displaySettings.GetHashCode();
+            return Polygon.GetHashCode() ^ DisplayMode.GetHashCode() ^ _displaySettings.Aggregate(0, (hash, settings) => hash ^ (settings == null ? 0 : settings.GetHashCode()));
         }
     }
 }

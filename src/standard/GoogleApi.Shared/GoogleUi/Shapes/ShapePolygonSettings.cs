@@ -126,5 +126,10 @@ namespace JaldaVio.DisplaySettings
 
             return true;
         }
+
+        public override int GetHashCode()
+        {
+            return StrokeColor.GetHashCode() ^ StrokeOpacity.GetHashCode() ^ StrokeWeight ^ FillColor.GetHashCode() ^ FillOpacity.GetHashCode();
+        }
     }
 }
