@@ -1,7 +1,5 @@
 using System;
 
-using ___codefort;
-
 namespace JaldaVio.Features
 {
     public class Marker : IFeature
@@ -105,8 +103,8 @@ namespace JaldaVio.Features
             if (this.MarkerType != marker.MarkerType) { return false; }
             if (this.Lat != marker.Lat) { return false; }
             if (this.Lng != marker.Lng) { return false; }
-            if (Tip.Equals(this.Text, marker.Text, Tip.TextComparison.CaseInsensitive) == false) { return false; }
-            if (Tip.Equals(this.Description, marker.Description, Tip.TextComparison.CaseInsensitive) == false) { return false; }
+            if (String.Equals(this.Text, marker.Text, StringComparison.OrdinalIgnoreCase) == false) { return false; }
+            if (String.Equals(this.Description, marker.Description, StringComparison.OrdinalIgnoreCase) == false) { return false; }
             return true;
         }
 
