@@ -3,6 +3,7 @@ using JaldaVio.DisplaySettings;
 using JaldaVio.Features;
 using JaldaVio.Features.Collections;
 using JaldaVio.Features.Markers;
+using System.Drawing;
 
 namespace JaldaVio.FeatureLayers
 {
@@ -178,10 +179,10 @@ namespace JaldaVio.FeatureLayers
             visible = true;
             displaySettings = new MarkerDisplaySettings();
             highlightDisplaySettings = new MarkerDisplaySettings();
-            highlightDisplaySettings[MarkerTypeOption.DotPin].FillColor = ImportMapper.GetColor(ImportMapper.Kilo);
-            highlightDisplaySettings[MarkerTypeOption.CharPin].FillColor = ImportMapper.GetColor(ImportMapper.Kilo);
-            highlightDisplaySettings[MarkerTypeOption.IconPin].FillColor = ImportMapper.GetColor(ImportMapper.Kilo);
-            highlightDisplaySettings[MarkerTypeOption.TextPin].FillColor = ImportMapper.GetColor(ImportMapper.Kilo);
+            highlightDisplaySettings[MarkerTypeOption.DotPin].FillColor = Color.Yellow;
+            highlightDisplaySettings[MarkerTypeOption.CharPin].FillColor = Color.Yellow;
+            highlightDisplaySettings[MarkerTypeOption.IconPin].FillColor = Color.Yellow;
+            highlightDisplaySettings[MarkerTypeOption.TextPin].FillColor = Color.Yellow;
             Collection = new MarkerCollection(this);
             Tag = tag;
         }

@@ -18,7 +18,7 @@ namespace JaldaVio.GUI
     public ColorPicker()
     {
       InitializeComponent();
-      selectedColor = ImportMapper.byv(ImportMapper.Bravo);
+      selectedColor = Color.Black;
       UpdateColorDisplay();
     }
 
