@@ -6,20 +6,20 @@ namespace JaldaVio.DisplaySettings
 {
     public class PolylineDisplaySettings : IDisplaySettings
     {
-        private Color mE;
-        private double mD;
-        private int mC;
-        private IStyle pL;
+        private Color strokeColor;
+        private double strokeOpacity;
+        private int strokeWeight;
+        private IStyle style;
 
         public Color StrokeColor
         {
             get
             {
-                return this.mE;
+                return this.strokeColor;
             }
             set
             {
-                this.mE = value;
+                this.strokeColor = value;
             }
         }
 
@@ -27,14 +27,14 @@ namespace JaldaVio.DisplaySettings
         {
             get
             {
-                return this.mD;
+                return this.strokeOpacity;
             }
             set
             {
                 if (value >= 0.0 && value <= 1.0)
-                    this.mD = value;
+                    this.strokeOpacity = value;
                 else
-                    this.mD = 1.0;
+                    this.strokeOpacity = 1.0;
             }
         }
 
@@ -42,14 +42,14 @@ namespace JaldaVio.DisplaySettings
         {
             get
             {
-                return this.mC;
+                return this.strokeWeight;
             }
             set
             {
                 if (value >= 1 && value <= 100)
-                    this.mC = value;
+                    this.strokeWeight = value;
                 else
-                    this.mC = 4;
+                    this.strokeWeight = 4;
             }
         }
 
@@ -57,11 +57,11 @@ namespace JaldaVio.DisplaySettings
         {
             get
             {
-                return this.pL;
+                return this.style;
             }
             set
             {
-                this.pL = value;
+                this.style = value;
             }
         }
 
@@ -70,7 +70,7 @@ namespace JaldaVio.DisplaySettings
             this.StrokeColor = Color.Red;
             this.StrokeOpacity = 1.0;
             this.StrokeWeight = 4;
-            this.Style = (IStyle)new LineDashStyle(DashStyleOption.Solid);
+            this.Style = new LineDashStyle(DashStyleOption.Solid);
         }
 
         public void CopyFrom(object obj)
@@ -84,11 +84,11 @@ namespace JaldaVio.DisplaySettings
             LineDashStyle lineDashStyle = polylineDisplaySettings.Style as LineDashStyle;
             LineArrowStyle lineArrowStyle = polylineDisplaySettings.Style as LineArrowStyle;
             if (lineDashStyle != null)
-                this.Style = (IStyle)new LineDashStyle(lineDashStyle.Option);
+                this.Style = new LineDashStyle(lineDashStyle.Option);
             else if (lineArrowStyle == null)
                 return;
             else
-                this.Style = (IStyle)new LineArrowStyle(lineArrowStyle.Option);
+                this.Style = new LineArrowStyle(lineArrowStyle.Option);
         }
 
         public override bool Equals(object obj)
@@ -96,7 +96,7 @@ namespace JaldaVio.DisplaySettings
             PolylineDisplaySettings polylineDisplaySettings = obj as PolylineDisplaySettings;
             if (polylineDisplaySettings == null || this.StrokeOpacity != polylineDisplaySettings.StrokeOpacity || (this.StrokeColor != polylineDisplaySettings.StrokeColor || this.StrokeWeight != polylineDisplaySettings.StrokeWeight))
                 return false;
-            return this.Style.Equals((object)polylineDisplaySettings.Style);
+            return this.Style.Equals(polylineDisplaySettings.Style);
         }
     }
 }
