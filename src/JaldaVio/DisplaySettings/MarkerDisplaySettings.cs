@@ -16,14 +16,13 @@ namespace JaldaVio.DisplaySettings
 
         public MarkerDisplaySettings()
         {
-            var containerArray = new DynamicMarkerDisplaySettings[]
-                                 {
-                                     new DotPinDisplaySettings(),
-                                     new CharPinDisplaySettings(),
-                                     new IconPinDisplaySettings(),
-                                     new TextPinDisplaySettings(),
-                                 };
-            markerDisplaySettings = containerArray;
+            markerDisplaySettings = new DynamicMarkerDisplaySettings[]
+                                    {
+                                        new DotPinDisplaySettings(),
+                                        new CharPinDisplaySettings(),
+                                        new IconPinDisplaySettings(),
+                                        new TextPinDisplaySettings(),
+                                    };
         }
 
         #endregion
@@ -33,8 +32,7 @@ namespace JaldaVio.DisplaySettings
             get { return markerDisplaySettings[(int)markerType]; }
             set
             {
-                var markerStyle = (DynamicMarkerDisplaySettings)markerDisplaySettings[(int)markerType];
-                markerStyle.CopyFrom(value);
+                markerDisplaySettings[(int)markerType].CopyFrom(value);
             }
         }
         public void CopyFrom(object obj)
@@ -42,23 +40,22 @@ namespace JaldaVio.DisplaySettings
             var markerDisplaySettings = obj as MarkerDisplaySettings;
             if (markerDisplaySettings != null)
             {
-                foreach (object obj2 in Enum.GetValues(typeof(MarkerTypeOption)))
+                foreach (MarkerTypeOption markerType in Enum.GetValues(typeof(MarkerTypeOption)))
                 {
-                    var markerStyle = this[(MarkerTypeOption)obj2];
-                    markerStyle.CopyFrom(markerDisplaySettings[(MarkerTypeOption)obj2]);
+                    this[markerType].CopyFrom(markerDisplaySettings[markerType]);
                 }
             }
         }
 
         public override bool Equals(object obj)
         {
-            var left = obj as MarkerDisplaySettings;
-            return ((left != null) && this.markerDisplaySettings.SequenceEqual<DynamicMarkerDisplaySettings>(left.markerDisplaySettings));
+            var other = obj as MarkerDisplaySettings;
+            return other != null && this.markerDisplaySettings.SequenceEqual(other.markerDisplaySettings);
         }
 
         public override int GetHashCode()
         {
-            return (((this.markerDisplaySettings[0].GetHashCode() ^ this.markerDisplaySettings[1].GetHashCode()) ^ this.markerDisplaySettings[2].GetHashCode()) ^ this.markerDisplaySettings[3].GetHashCode());
+            return this.markerDisplaySettings[0].GetHashCode() ^ this.markerDisplaySettings[1].GetHashCode() ^ this.markerDisplaySettings[2].GetHashCode() ^ this.markerDisplaySettings[3].GetHashCode();
         }
     }
 }
