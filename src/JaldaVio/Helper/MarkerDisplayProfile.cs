@@ -13,11 +13,11 @@ internal abstract partial class MarkerDisplayProfile
     Marker = marker;
     DisplayMode = displayMode;
 
-    displaySettingsByMode = (new[]
+    displaySettingsByMode = new[]
     {
       displaySettings,
       highlightDisplaySettings
-    });
+    };
   }
 
   /// <summary>
@@ -28,7 +28,7 @@ internal abstract partial class MarkerDisplayProfile
   /// <returns>The actual <see cref="DynamicMarkerDisplaySettings"/> object.</returns>
   internal DynamicMarkerDisplaySettings GetDisplaySettings(DisplayModeOption displayMode)
   {
-    return displaySettingsByMode[((int)displayMode)];
+    return displaySettingsByMode[(int)displayMode];
   }
 
   /// <summary>
@@ -39,7 +39,7 @@ internal abstract partial class MarkerDisplayProfile
   /// <param name="displaySettings">The display settings to set.</param>
   internal void SetDisplaySettings(DisplayModeOption displayMode, DynamicMarkerDisplaySettings displaySettings)
   {
-    displaySettingsByMode[((int)displayMode)] = displaySettings;
+    displaySettingsByMode[(int)displayMode] = displaySettings;
   }
 
   #region Overrides
@@ -51,7 +51,7 @@ internal abstract partial class MarkerDisplayProfile
   public override bool Equals(Object obj)
   {
     var other = obj as MarkerDisplayProfile;
-    return ((other != null) && (DisplayMode == other.DisplayMode) && displaySettingsByMode.SequenceEqual(other.displaySettingsByMode));
+    return other != null && DisplayMode == other.DisplayMode && displaySettingsByMode.SequenceEqual(other.displaySettingsByMode);
   }
 
   /// <summary>
