@@ -16,15 +16,14 @@ namespace ___codefort
 
         public override bool Equals(object obj)
         {
-            var zoomLevelIcon = obj as IconPinItem;
-            if (zoomLevelIcon == null) return false;
-            return base.Equals(obj) && IconPin.Equals(zoomLevelIcon.IconPin);
+            var rhs = obj as IconPinItem;
+            if (rhs == null) return false;
+            return base.Equals(obj) && IconPin.Equals(rhs.IconPin);
         }
 
         public override int GetHashCode()
         {
-            int hashCode = base.GetHashCode();
-            return hashCode ^ IconPin.GetHashCode();
+            return base.GetHashCode() ^ IconPin.GetHashCode();
         }
     }
 }

@@ -34,8 +34,7 @@ namespace JaldaVio.DisplaySettings
 
         public override int GetHashCode()
         {
-            int hashCode = IconImagePath.GetHashCode();
-            return hashCode;
+            return IconImagePath.GetHashCode();
         }
     }
 }

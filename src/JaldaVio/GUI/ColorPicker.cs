@@ -47,15 +47,13 @@ namespace JaldaVio.GUI
     {
       var dlg = new System.Windows.Forms.ColorDialog() { Color = selectedColor };
       if (System.Windows.Forms.DialogResult.OK != dlg.ShowDialog()) return;
-      var x = alphaTrackBar.Value;
-      selectedColor = System.Drawing.Color.FromArgb(x, dlg.Color);
+      selectedColor = System.Drawing.Color.FromArgb(alphaTrackBar.Value, dlg.Color);
       UpdateColorDisplay();
     }
 
     private void alphaTrackBar_ValueChanged(object sender, EventArgs e)
     {
-      var x = alphaTrackBar.Value;
-      selectedColor = Color.FromArgb(x, selectedColor);
+      selectedColor = Color.FromArgb(alphaTrackBar.Value, selectedColor);
       colorPreviewLabel.BackColor = selectedColor;
     }
     #endregion //Event Responders

@@ -45,8 +45,7 @@ namespace JaldaVio.GoogleData.GUI
         {
             get
             {
-                var output = (listBox_pick.SelectedItem as Rgba);
-                return output;
+                return listBox_pick.SelectedItem as Rgba;
             }
         }
 
@@ -57,8 +56,7 @@ namespace JaldaVio.GoogleData.GUI
         
         public Rgba GetItem(int index)
         {
-            Rgba output = (Rgba)listBox_pick.Items[index];
-            return output;
+            return (Rgba)listBox_pick.Items[index];
         }
 
         public void RemoveItem(int index)
